@@ -122,7 +122,7 @@ namespace PES2015XboxConverter
 
         /// <summary>
         /// This matches type0 in the upper half. Bits 8-10 go to 0-2, bits 5-7 to 13-15 and bits
-        /// 0-4 to 3-7. Source bit 7 is not copied.
+        /// 0-4 to 3-7.
         /// </summary>
         public uint bitMask_player32_type2(uint value)
         {
@@ -692,8 +692,8 @@ namespace PES2015XboxConverter
         }
 
         /// <summary>
-        /// This is the inverse of bitMask_player32_type2 for the bits that method copies. Bits 0-2
-        /// go to 8-10, 13-15 to 5-7 and 3-7 to 0-4.
+        /// This is the inverse of bitMask_player32_type2. Bits 0-2 go to 8-10, 13-15 to 5-7 and 3-7
+        /// to 0-4.
         /// </summary>
         public uint bitMask_player32_ToXBOX_type2(uint value)
         {
